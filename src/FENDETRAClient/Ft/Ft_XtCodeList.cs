@@ -84,7 +84,7 @@ namespace ZENLEREX.Client.Ft
         {
             if (e.Button.Tag == null) return;
             string Tag = e.Button.Tag.ToString();
-            switch (string.Intern(Tag))
+            switch (Tag)
             {
                 case "QueryButton": QueryButtonOperation(true); break;
                 case "RefreshButton": QueryButtonOperation(false); break;
