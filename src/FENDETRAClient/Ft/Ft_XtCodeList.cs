@@ -5,7 +5,7 @@ namespace ZENLEREX.Client.Ft
         private System.Windows.Forms.ToolBarButton ExitButton;
         private System.Windows.Forms.ToolBarButton RefreshButton;
         private System.Windows.Forms.ToolBarButton SysHelpButton;
-        private System.Windows.Forms.ToolBarButton toolBarButton4;
+        private System.Windows.Forms.ToolBarButton SeparatorButton;
         private System.Windows.Forms.ToolBarButton QueryButton;
         private System.ComponentModel.IContainer components = null;
 
@@ -19,7 +19,7 @@ namespace ZENLEREX.Client.Ft
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(Ft_XtCodeList));
 
             RefreshButton = new System.Windows.Forms.ToolBarButton();
-            toolBarButton4 = new System.Windows.Forms.ToolBarButton();
+            SeparatorButton = new System.Windows.Forms.ToolBarButton();
             SysHelpButton = new System.Windows.Forms.ToolBarButton();
             ExitButton = new System.Windows.Forms.ToolBarButton();
             QueryButton = new System.Windows.Forms.ToolBarButton();
@@ -30,7 +30,7 @@ namespace ZENLEREX.Client.Ft
             gridQuery1.Name = "gridQuery1";
             gridQuery1.Rows.Count = 2;
 
-            toolBarBase.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] { QueryButton, RefreshButton, toolBarButton4, SysHelpButton, ExitButton });
+            toolBarBase.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] { QueryButton, RefreshButton, SeparatorButton, SysHelpButton, ExitButton });
             toolBarBase.Name = "toolBarBase";
             toolBarBase.Size = new System.Drawing.Size(1152, 43);
             toolBarBase.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.BaseSettoolBar_ButtonClick);
@@ -40,7 +40,7 @@ namespace ZENLEREX.Client.Ft
             TitleBar.Name = "TitleBar";
 
             RefreshButton.ImageIndex = 8; RefreshButton.Tag = "RefreshButton"; RefreshButton.Text = "刷新";
-            toolBarButton4.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
+            SeparatorButton.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
             SysHelpButton.ImageIndex = 9; SysHelpButton.Tag = "SysHelpButton"; SysHelpButton.Text = "帮助"; SysHelpButton.ToolTipText = "系统帮助信息(F1)";
             ExitButton.ImageIndex = 10; ExitButton.Tag = "ExitButton"; ExitButton.Text = "退出";
             QueryButton.ImageIndex = 11; QueryButton.Tag = "QueryButton"; QueryButton.Text = "查询"; QueryButton.ToolTipText = "录入查询条件";
